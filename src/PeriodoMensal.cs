@@ -66,8 +66,8 @@ namespace Commons
         /// </summary>
         public PeriodoMensal()
         {
-            // The default instance keeps zero month and year and no dates, yet TemIntervalo still
-            // reports true because the values are not null.
+            // The default instance keeps zero month and year and no dates, so TemIntervalo reports
+            // false.
             this.Mes = 0;
             this.Ano = 0;
         }
@@ -151,8 +151,8 @@ namespace Commons
         /// <returns>True se exister um período de data válido, false caso contrário.</returns>
         public Boolean TemIntervalo()
         {
-            // Mes and Ano are never null after construction, so this is true for every instance.
-            return this.Mes != null && this.Ano != null;
+            // Only the default instance has no dates.
+            return this.DataInicio != null && this.DataFim != null;
         }
 
         /// <summary>

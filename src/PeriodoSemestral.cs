@@ -68,7 +68,7 @@ namespace Commons
             }
 
             // Without a year the dates stay null and only the months are filled in.
-            if(ano != null)
+            if(ano != null && this.Meses != null)
             {
                 // A first semester of 2020 runs from 1 Jan to 30 Jun; a second runs from 1 Jul to
                 // 31 Dec.
@@ -108,9 +108,8 @@ namespace Commons
         /// <returns>True se exister um período de data válido, false caso contrário.</returns>
         public Boolean TemIntervalo()
         {
-            // Meses is null for Indefinido, so this throws in that case. It does not look at the
-            // year or the dates.
-            return this.Meses.Any();
+            // Meses is null for Indefinido, and without a year there are no dates.
+            return this.Ano != null && this.Meses != null;
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace Commons
             }
 
             // Without a year the dates stay null and only the months are filled in.
-            if (ano != null)
+            if (ano != null && this.Meses != null)
             {
                 // The first month starts the period and the last month's length ends it: the
                 // fourth quarter of 2021 runs from 1 Oct to 31 Dec.
@@ -120,9 +120,8 @@ namespace Commons
         /// <returns>True se exister um período de data válido, false caso contrário.</returns>
         public Boolean TemIntervalo()
         {
-            // Meses is null for Indefinido, so this throws in that case. It does not look at the
-            // year or the dates.
-            return this.Meses.Any();
+            // Meses is null for Indefinido, and without a year there are no dates.
+            return this.Ano != null && this.Meses != null;
         }
 
         /// <summary>

@@ -19,12 +19,13 @@ namespace Commons.Tests
 
             Assert.Equal(new[] { 10, 11, 12 }, trimestre.Meses);
             Assert.Equal("4º Trimestre", trimestre.Descricao);
+            Assert.True(trimestre.TemIntervalo());
             Assert.Equal(new DateTime(2021, 10, 1), trimestre.DataInicio);
             Assert.Equal(new DateTime(2021, 12, 31), trimestre.DataFim);
         }
 
         /// <summary>
-        /// Sem ano, o trimestre tem os meses e não tem datas.
+        /// Sem ano, o trimestre tem os meses e não tem datas nem intervalo; o trimestre indefinido também não tem intervalo.
         /// </summary>
         [Fact]
         public void TrimestreSemAno()
@@ -34,6 +35,8 @@ namespace Commons.Tests
             Assert.Equal(new[] { 4, 5, 6 }, trimestre.Meses);
             Assert.Null(trimestre.DataInicio);
             Assert.Null(trimestre.DataFim);
+            Assert.False(trimestre.TemIntervalo());
+            Assert.False(new PeriodoTrimestral(TrimestreEnum.Indefinido).TemIntervalo());
         }
 
         /// <summary>
@@ -59,12 +62,13 @@ namespace Commons.Tests
 
             Assert.Equal(new[] { 7, 8, 9, 10, 11, 12 }, semestre.Meses);
             Assert.Equal("2º Semestre", semestre.Descricao);
+            Assert.True(semestre.TemIntervalo());
             Assert.Equal(new DateTime(2021, 7, 1), semestre.DataInicio);
             Assert.Equal(new DateTime(2021, 12, 31), semestre.DataFim);
         }
 
         /// <summary>
-        /// Sem ano, o semestre tem os meses e não tem datas.
+        /// Sem ano, o semestre tem os meses e não tem datas nem intervalo; o semestre indefinido também não tem intervalo.
         /// </summary>
         [Fact]
         public void SemestreSemAno()
@@ -74,6 +78,8 @@ namespace Commons.Tests
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 6 }, semestre.Meses);
             Assert.Null(semestre.DataInicio);
             Assert.Null(semestre.DataFim);
+            Assert.False(semestre.TemIntervalo());
+            Assert.False(new PeriodoSemestral(SemestreEnum.Indefinido).TemIntervalo());
         }
 
         /// <summary>
